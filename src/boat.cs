@@ -1,0 +1,117 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class boat : MonoBehaviour
+{
+	public float speed;
+
+	public float maxSpeed;
+
+	public float minSpeed;
+
+	public float xPosionMax;
+
+	public float xPosionMin;
+
+	public Transform myTransform;
+
+	public Transform respawn;
+
+	public int hp;
+
+	[NonSerialized]
+	public static int componr;
+
+	/// <summary>
+	/// Assigns 180 to the raw quaternion z component, not an angle in degrees.
+	/// </summary>
+	public virtual void Awake()
+	{
+		Quaternion rotation = transform.rotation;
+		rotation.z = 180f;
+		transform.rotation = rotation;
+	}
+
+	public virtual void Start()
+	{
+		myTransform = transform;
+		hp = 6;
+	}
+
+	public virtual void Update()
+	{
+		myTransform.Translate(Vector3.left * speed * Time.deltaTime);
+		// Past either bound the boat is nudged 0.5 back inside, mirrored on x and reversed; only
+		// the left bound picks a new random speed.
+		if (myTransform.position.x < xPosionMin || myTransform.position.x > xPosionMax)
+		{
+			if (myTransform.position.x < xPosionMin)
+			{
+				speed = UnityEngine.Random.Range(minSpeed, maxSpeed);
+				float newX = myTransform.position.x + 0.5f;
+				Vector3 position = myTransform.position;
+				position.x = newX;
+				myTransform.position = position;
+				float flippedX = 0f - myTransform.localScale.x;
+				Vector3 localScale = myTransform.localScale;
+				localScale.x = flippedX;
+				myTransform.localScale = localScale;
+				speed = 0f - speed;
+			}
+			if (myTransform.position.x > xPosionMax)
+			{
+				float newX2 = myTransform.position.x - 0.5f;
+				Vector3 position2 = myTransform.position;
+				position2.x = newX2;
+				myTransform.position = position2;
+				float flippedX2 = 0f - myTransform.localScale.x;
+				Vector3 localScale2 = myTransform.localScale;
+				localScale2.x = flippedX2;
+				myTransform.localScale = localScale2;
+				speed = 0f - speed;
+			}
+		}
+	}
+
+	/// <summary>
+	/// componr is shared by all boats and resets when a different boat is hit, so consecutive hits
+	/// on one boat score 100, 200, 300 and so on.
+	/// </summary>
+	public virtual void ApplyDamage(float damage)
+	{
+		if (gameObject != gamemanger.hitlast)
+		{
+			Debug.Log("First Time hit");
+			componr = 0;
+			gamemanger.hitlast = gameObject;
+		}
+		hp = (int)((float)hp - damage);
+		componr++;
+		float newY = transform.position.y - 0.1f;
+		Vector3 position = transform.position;
+		position.y = newY;
+		transform.position = position;
+		Debug.Log(hp);
+		gamemanger.levelScore += 100 * componr;
+		// Kill bonus uses the current combo: a sixth straight hit adds 500 * 6 = 3000. While at
+		// least 3 enemies remain, a respawn is requested at x 7.1, 0.6 above this boat.
+		if (hp == 0)
+		{
+			gamemanger.levelScore += 500 * componr;
+			gamemanger.enemy--;
+			if (gamemanger.enemy < 3)
+			{
+				UnityEngine.Object.Destroy(gameObject);
+			}
+			if (gamemanger.enemy >= 3)
+			{
+				gamemanger.spawnX = 7.1f;
+				gamemanger.spawnY = transform.position.y + 0.6f;
+				gamemanger.spawnZ = transform.position.z;
+				gamemanger.spawnNow = true;
+				UnityEngine.Object.Destroy(gameObject);
+			}
+		}
+	}
+}
