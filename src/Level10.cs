@@ -20,11 +20,11 @@ public class Level10 : MonoBehaviour {
 			Debug.Log("Touch me");
 
           // Only a stationary touch counts, and only when the unlock flag is true.
-          if(touch.phase == TouchPhase.Stationary && start.HitTest(touch.position) && gamemanger.level_2 == state) {
+          if(touch.phase == TouchPhase.Stationary && start.HitTest(touch.position) && gamemanger.level_10 == state) {
 			// Run state must be set before loading, since the next scene reads it.
 			gamemanger.levelScore = 0;
 			gamemanger.enemy = antal_enemy;
-			gamemanger.inLevel = 2;
+			gamemanger.inLevel = 10;
 			gamemanger.ammo = ammo;
 			Application.LoadLevel(level);
 

@@ -32,6 +32,19 @@ public class GameTests {
 		Game.Touch(point.x, point.y);
 	}
 
+	// From the splash through the menu to the level map.
+	static void OpenMap() {
+		Restart();
+		Game.Click(0, 0);
+		Tap("Start");
+	}
+
+	// Six quick drops on the boat under the seagull, then time for them to land.
+	static void SinkBoatBelow() {
+		for (int drop = 0; drop < 6; drop++) Game.Touch(0, 0);
+		Game.Wait(1);
+	}
+
 	[Fact]
 	public void SplashDrawsTheLogoAndGivesWayToTheMenu() {
 		Restart();
@@ -46,5 +59,21 @@ public class GameTests {
 		Restart();
 		Game.Click(0, 0);
 		Assert.Equal(1, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void LevelFourButtonStartsLevelFourOnceUnlocked() {
+		PlayerPrefs.SetInt("whatlevel", 4);
+		OpenMap();
+		Tap("Level5");
+		Assert.Equal(12, Application.loadedLevel);
+		Tap("Level4");
+		Assert.Equal(5, Application.loadedLevel);
+		Assert.Equal(4, gamemanger.inLevel);
+		gamemanger.enemy = 1;
+		SinkBoatBelow();
+		Assert.True(gamemanger.level_5);
+		Assert.Equal(5, PlayerPrefs.GetInt("whatlevel"));
+		Assert.Equal(gamemanger.levelScore, PlayerPrefs.GetInt("highscoreLevel_4"));
 	}
 }
