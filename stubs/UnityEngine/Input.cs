@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine: input holds what the host set for the current frame.
 namespace UnityEngine {
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Stationary, Ended }
 
 	public enum KeyCode { None, Escape }
 

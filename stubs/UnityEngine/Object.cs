@@ -34,7 +34,7 @@ namespace UnityEngine {
 		public string name;
 		public string tag = "Untagged";
 		public Transform transform;
-		public List<Component> components = new List<Component>();
+		internal List<Component> components = new List<Component>();
 		internal bool keep;
 
 		public GameObject(string name) {

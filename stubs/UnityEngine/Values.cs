@@ -1,9 +1,9 @@
 // Stand-in for the Unity engine: the value types and random numbers the scripts use.
 namespace UnityEngine {
 
-	public enum Space { World, Self }
+	public enum Space { World }
 
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum SendMessageOptions { DontRequireReceiver }
 
 	public struct Vector2 {
 		public float x, y;
