@@ -38,7 +38,6 @@ public static class Scenes {
 		manager.boat1 = Prefab(Boat(0, 0.5f));
 		manager.boat2 = Prefab(Boat(0, 0.8f));
 		manager.boat3 = Prefab(Boat(0, 1.1f));
-		manager.toSpawnNow = manager.boat1;
 		manager.endGameScore = endScore.transform;
 	}
 

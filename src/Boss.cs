@@ -20,7 +20,7 @@ public class boss : MonoBehaviour {
 	public void Awake () {
 		int angle = 180;
 		Quaternion qt = transform.rotation;
-		qt.z = angle;
+		qt = Quaternion.Euler(0, 0, angle);
 		transform.rotation = qt;
 	}
 	public void Start () {

@@ -24,12 +24,12 @@ public class boat : MonoBehaviour
 	public static int componr;
 
 	/// <summary>
-	/// Assigns 180 to the raw quaternion z component, not an angle in degrees.
+	/// Turns the boat 180 degrees about z.
 	/// </summary>
 	public virtual void Awake()
 	{
 		Quaternion rotation = transform.rotation;
-		rotation.z = 180f;
+		rotation = Quaternion.Euler(0, 0, 180f);
 		transform.rotation = rotation;
 	}
 

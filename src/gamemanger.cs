@@ -94,14 +94,12 @@ public class gamemanger : MonoBehaviour {
 			transform.position = spawnPosition;
 			float whatz = 180;
 			Quaternion spawnRotation = transform.rotation;
-			// This writes a raw quaternion component rather than an angle, and the spawned boat
-			// uses Quaternion.identity regardless.
-			spawnRotation.z = whatz;
+			// The spawned boat uses Quaternion.identity regardless.
+			spawnRotation = Quaternion.Euler(0, 0, whatz);
 			transform.rotation = spawnRotation;
 			
-			// Levels 1-3 spawn only boat1, 4-6 boat1 or boat2, 7-9 any of the three; the int
-			// Random.Range excludes its upper bound, so Range(1,3) yields 1 or 2. For level 10
-			// toSpawnNow keeps its previous value.
+			// Levels 1-3 spawn only boat1, 4-6 boat1 or boat2, 7-10 any of the three; the int
+			// Random.Range excludes its upper bound, so Range(1,3) yields 1 or 2.
 			if(inLevel < 4){
 				toSpawnNow = boat1;
 			}
@@ -112,7 +110,7 @@ public class gamemanger : MonoBehaviour {
 			if (whatTopspawn == 2) toSpawnNow = boat2;
 			}
 			
-			if(inLevel < 10 && inLevel > 6){
+			if(inLevel < 11 && inLevel > 6){
 			whatTopspawn = Random.Range(1,4); 
 			if (whatTopspawn == 1) toSpawnNow = boat1;
 			if (whatTopspawn == 2) toSpawnNow = boat2;
@@ -132,6 +130,7 @@ public class gamemanger : MonoBehaviour {
    				Application.LoadLevel (1);
 				waitForWinLose = false;
 				updateEndScore = false;
+				StopAllCoroutines();
 			
 			Debug.Log(level_2);
    		}
@@ -172,7 +171,8 @@ public class gamemanger : MonoBehaviour {
 	//Level manger
 	public void Addlevel(){
 		// Finishing level n unlocks level n+1 and saves it as the furthest reached; level 10
-		// unlocks nothing, and replaying an earlier level lowers the saved whatlevel.
+		// unlocks nothing, and replaying an earlier level leaves the saved whatlevel as it is.
+		if (inLevel < PlayerPrefs.GetInt("whatlevel")) return;
 		if (inLevel == 1){
 			level_2 = true;
 			whatlevel = 2;

@@ -69,19 +69,29 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void LevelFourButtonStartsLevelFourOnceUnlocked() {
-		PlayerPrefs.SetInt("whatlevel", 4);
-		OpenMap();
-		Tap("Level5");
-		Assert.Equal(12, Application.loadedLevel);
-		Tap("Level4");
-		Assert.Equal(5, Application.loadedLevel);
-		Assert.Equal(4, gamemanger.inLevel);
+	public void LevelButtonsFourToTenStartTheirOwnLevelOnceUnlocked() {
+		for (int level = 10; level >= 4; level--) {
+			PlayerPrefs.SetInt("whatlevel", level);
+			OpenMap();
+			if (level < 10) {
+				Tap("Level" + (level + 1));
+				Assert.Equal(12, Application.loadedLevel);
+			}
+			Tap("Level" + level);
+			Assert.Equal(level + 1, Application.loadedLevel);
+			Assert.Equal(level, gamemanger.inLevel);
+		}
 		gamemanger.enemy = 1;
 		SinkBoatBelow();
 		Assert.True(gamemanger.level_5);
 		Assert.Equal(5, PlayerPrefs.GetInt("whatlevel"));
 		Assert.Equal(gamemanger.levelScore, PlayerPrefs.GetInt("highscoreLevel_4"));
+		// Winning an earlier level again keeps the furthest level reached.
+		Game.Wait(3);
+		Tap("Level3");
+		gamemanger.enemy = 1;
+		SinkBoatBelow();
+		Assert.Equal(5, PlayerPrefs.GetInt("whatlevel"));
 	}
 
 	[Fact]
@@ -182,6 +192,13 @@ public class GameTests {
 		Game.Touch(0, 0);
 		Game.Wait(0.3f);
 		Assert.Equal(300, gamemanger.levelScore);
+		int enemy = gamemanger.enemy;
+		chief.hp = 1;
+		Game.Touch(0, 0);
+		Game.Wait(0.3f);
+		Assert.DoesNotContain(Engine.objects, thing => thing.name == "boss");
+		Assert.Equal(enemy - 1, gamemanger.enemy);
+		Assert.Contains(Engine.objects, thing => thing.name == "boat" && thing.transform.position.x > 6.5f);
 	}
 
 	[Fact]
@@ -223,6 +240,14 @@ public class GameTests {
 		Game.Key(KeyCode.Escape);
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Equal(0, gamemanger.inLevel);
+		// Leaving while the end score shows: the menu stays.
+		OpenMap();
+		Tap("Level1");
+		gamemanger.enemy = 1;
+		SinkBoatBelow();
+		Game.Key(KeyCode.Escape);
+		Game.Wait(4);
+		Assert.Equal(1, Application.loadedLevel);
 	}
 
 	[Fact]

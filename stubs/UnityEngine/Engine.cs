@@ -78,6 +78,10 @@ namespace UnityEngine {
 			if (Step(routine)) routines.Add(routine);
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner) {
+			routines.RemoveAll(routine => routine.owner == owner);
+		}
+
 		// Runs a coroutine up to its next yield; false once it has ended.
 		static bool Step(Routine routine) {
 			if (!routine.steps.MoveNext()) return false;

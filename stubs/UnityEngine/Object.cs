@@ -103,6 +103,10 @@ namespace UnityEngine {
 		public void StartCoroutine(IEnumerator routine) {
 			Engine.StartCoroutine(this, routine);
 		}
+
+		public void StopAllCoroutines() {
+			Engine.StopCoroutines(this);
+		}
 	}
 
 	// Transform does not rotate: directions are given back as they are.

@@ -37,6 +37,20 @@ namespace UnityEngine {
 		public float x, y, z, w;
 
 		public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
+
+		// Turns by z degrees about z, then by x about x, then by y about y.
+		public static Quaternion Euler(float x, float y, float z) {
+			double half = System.Math.PI / 360;
+			double sx = System.Math.Sin(x * half), cx = System.Math.Cos(x * half);
+			double sy = System.Math.Sin(y * half), cy = System.Math.Cos(y * half);
+			double sz = System.Math.Sin(z * half), cz = System.Math.Cos(z * half);
+			return new Quaternion {
+				x = (float)(cy * sx * cz + sy * cx * sz),
+				y = (float)(sy * cx * cz - cy * sx * sz),
+				z = (float)(cy * cx * sz - sy * sx * cz),
+				w = (float)(cy * cx * cz + sy * sx * sz)
+			};
+		}
 	}
 
 	public struct Color {
