@@ -19,8 +19,7 @@ public class boss : MonoBehaviour {
 	// Init 
 	public void Awake () {
 		int angle = 180;
-		Quaternion qt = transform.rotation;
-		qt = Quaternion.Euler(0, 0, angle);
+		Quaternion qt = Quaternion.Euler(0, 0, angle);
 		transform.rotation = qt;
 	}
 	public void Start () {

@@ -28,8 +28,7 @@ public class boat : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		Quaternion rotation = transform.rotation;
-		rotation = Quaternion.Euler(0, 0, 180f);
+		Quaternion rotation = Quaternion.Euler(0, 0, 180f);
 		transform.rotation = rotation;
 	}
 

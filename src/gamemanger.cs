@@ -93,9 +93,8 @@ public class gamemanger : MonoBehaviour {
 			spawnPosition.z = spawnZ;
 			transform.position = spawnPosition;
 			float whatz = 180;
-			Quaternion spawnRotation = transform.rotation;
 			// The spawned boat uses Quaternion.identity regardless.
-			spawnRotation = Quaternion.Euler(0, 0, whatz);
+			Quaternion spawnRotation = Quaternion.Euler(0, 0, whatz);
 			transform.rotation = spawnRotation;
 			
 			// Levels 1-3 spawn only boat1, 4-6 boat1 or boat2, 7-10 any of the three; the int
