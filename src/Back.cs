@@ -16,8 +16,7 @@ public class Back : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (hitBack == flag)
+		if (hitBack)
 		{
 			hitBack = false;
 			gamemanger.saveGamma = true;

@@ -13,14 +13,12 @@ public class Level7 : MonoBehaviour {
 	
 	void Update () {
       
-		var state = true;
-		
 	    foreach (Touch touch in Input.touches) {
 			
 			Debug.Log("Touch me");
 
           // Only a stationary touch counts, and only when the unlock flag is true.
-          if(touch.phase == TouchPhase.Stationary && start.HitTest(touch.position) && gamemanger.level_7 == state) {
+          if(touch.phase == TouchPhase.Stationary && start.HitTest(touch.position) && gamemanger.level_7) {
 			// Run state must be set before loading, since the next scene reads it.
 			gamemanger.levelScore = 0;
 			gamemanger.enemy = antal_enemy;

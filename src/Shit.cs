@@ -33,12 +33,11 @@ public class Shit : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Vector3 direction = transform.TransformDirection(Vector3.down);
 		Debug.DrawRay(transform.position, direction * distance, Color.blue);
 		transform.Translate(Vector3.down * movespeed * Time.deltaTime);
-		if (startTime == flag)
+		if (startTime)
 		{
 			startTime = false;
 		}

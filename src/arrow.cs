@@ -19,7 +19,6 @@ public class arrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// blinkingArrow guards the coroutine so only one blink cycle runs at a time; the coroutine
 		// clears it when done, restarting the loop.
 		if (!blinkingArrow)
@@ -27,43 +26,43 @@ public class arrow : MonoBehaviour
 			blinkingArrow = true;
 			StartCoroutine(Blinking_Arrow());
 		}
-		if (gamemanger.level_1 == flag)
+		if (gamemanger.level_1)
 		{
 			transform.position = new Vector3(1.1f, 2f, -53f);
 		}
-		if (gamemanger.level_2 == flag)
+		if (gamemanger.level_2)
 		{
 			transform.position = new Vector3(-0.5f, 1.8f, -53f);
 		}
-		if (gamemanger.level_3 == flag)
+		if (gamemanger.level_3)
 		{
 			transform.position = new Vector3(-2.5f, 1.5f, -53f);
 		}
-		if (gamemanger.level_4 == flag)
+		if (gamemanger.level_4)
 		{
 			transform.position = new Vector3(-3.2f, -0.4f, -53f);
 		}
-		if (gamemanger.level_5 == flag)
+		if (gamemanger.level_5)
 		{
 			transform.position = new Vector3(-1.7f, -0.9f, -53f);
 		}
-		if (gamemanger.level_6 == flag)
+		if (gamemanger.level_6)
 		{
 			transform.position = new Vector3(-0.2f, -1f, -53f);
 		}
-		if (gamemanger.level_7 == flag)
+		if (gamemanger.level_7)
 		{
 			transform.position = new Vector3(2.1f, -1f, -53f);
 		}
-		if (gamemanger.level_8 == flag)
+		if (gamemanger.level_8)
 		{
 			transform.position = new Vector3(3.36f, -0.1f, -53f);
 		}
-		if (gamemanger.level_9 == flag)
+		if (gamemanger.level_9)
 		{
 			transform.position = new Vector3(2.1f, 0.8f, -53f);
 		}
-		if (gamemanger.level_10 == flag)
+		if (gamemanger.level_10)
 		{
 			transform.position = new Vector3(0f, 0.4f, -53f);
 		}

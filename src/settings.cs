@@ -14,7 +14,6 @@ public class settings : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Repeated 0.1 steps drift in float; these snap known drifted values back so the bounds
 		// and later steps start from exact tenths.
 		if (gamemanger.gamma == 0.09999999f)
@@ -39,12 +38,12 @@ public class settings : MonoBehaviour
 		}
 		// Inspector flags step once and clear themselves; they cap at 2.4, while touch input
 		// allows up to 10.
-		if (pushDown == flag && gamemanger.gamma > 0.1f)
+		if (pushDown && gamemanger.gamma > 0.1f)
 		{
 			pushDown = false;
 			gamemanger.gamma -= 0.1f;
 		}
-		if (pushUp == flag && gamemanger.gamma < 2.4f)
+		if (pushUp && gamemanger.gamma < 2.4f)
 		{
 			pushUp = false;
 			gamemanger.gamma += 0.1f;
