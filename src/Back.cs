@@ -24,10 +24,10 @@ public class Back : MonoBehaviour
 			gamemanger.whatlevel = 0;
 			Application.LoadLevel(level);
 		}
-		foreach (Touch touch2 in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
 			Debug.Log("Touch me");
-			if (touch2.phase == TouchPhase.Stationary && start.HitTest(touch2.position))
+			if (touch.phase == TouchPhase.Stationary && start.HitTest(touch.position))
 			{
 				gamemanger.saveGamma = true;
 				Debug.Log("Klik p\u00e5 Setting");

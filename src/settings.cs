@@ -48,15 +48,15 @@ public class settings : MonoBehaviour
 			pushUp = false;
 			gamemanger.gamma += 0.1f;
 		}
-		foreach (Touch touch2 in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
 			Debug.Log("Touch me");
 			// Only TouchPhase.Began counts, so one press changes gamma by a single 0.1 step.
-			if (touch2.phase == TouchPhase.Began && lightUp.HitTest(touch2.position) && gamemanger.gamma < 10f)
+			if (touch.phase == TouchPhase.Began && lightUp.HitTest(touch.position) && gamemanger.gamma < 10f)
 			{
 				gamemanger.gamma += 0.1f;
 			}
-			if (touch2.phase == TouchPhase.Began && lightDown.HitTest(touch2.position) && gamemanger.gamma > 0.1f)
+			if (touch.phase == TouchPhase.Began && lightDown.HitTest(touch.position) && gamemanger.gamma > 0.1f)
 			{
 				gamemanger.gamma -= 0.1f;
 			}
