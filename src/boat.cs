@@ -48,27 +48,23 @@ public class boat : MonoBehaviour
 			if (myTransform.position.x < xPosionMin)
 			{
 				speed = UnityEngine.Random.Range(minSpeed, maxSpeed);
-				float newX = myTransform.position.x + 0.5f;
 				Vector3 position = myTransform.position;
-				position.x = newX;
+				position.x += 0.5f;
 				myTransform.position = position;
-				float flippedX = 0f - myTransform.localScale.x;
 				Vector3 localScale = myTransform.localScale;
-				localScale.x = flippedX;
+				localScale.x = -localScale.x;
 				myTransform.localScale = localScale;
-				speed = 0f - speed;
+				speed = -speed;
 			}
 			if (myTransform.position.x > xPosionMax)
 			{
-				float newX2 = myTransform.position.x - 0.5f;
-				Vector3 position2 = myTransform.position;
-				position2.x = newX2;
-				myTransform.position = position2;
-				float flippedX2 = 0f - myTransform.localScale.x;
-				Vector3 localScale2 = myTransform.localScale;
-				localScale2.x = flippedX2;
-				myTransform.localScale = localScale2;
-				speed = 0f - speed;
+				Vector3 position = myTransform.position;
+				position.x -= 0.5f;
+				myTransform.position = position;
+				Vector3 localScale = myTransform.localScale;
+				localScale.x = -localScale.x;
+				myTransform.localScale = localScale;
+				speed = -speed;
 			}
 		}
 	}
@@ -85,11 +81,10 @@ public class boat : MonoBehaviour
 			componr = 0;
 			gamemanger.hitlast = gameObject;
 		}
-		hp = (int)((float)hp - damage);
+		hp = (int)(hp - damage);
 		componr++;
-		float newY = transform.position.y - 0.1f;
 		Vector3 position = transform.position;
-		position.y = newY;
+		position.y -= 0.1f;
 		transform.position = position;
 		Debug.Log(hp);
 		gamemanger.levelScore += 100 * componr;
