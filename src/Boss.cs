@@ -18,9 +18,7 @@ public class boss : MonoBehaviour {
 
 	// Init 
 	public void Awake () {
-		int angle = 180;
-		Quaternion qt = Quaternion.Euler(0, 0, angle);
-		transform.rotation = qt;
+		transform.rotation = Quaternion.Euler(0, 0, 180);
 	}
 	public void Start () {
 		myTransform = transform;

@@ -28,8 +28,7 @@ public class boat : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		Quaternion rotation = Quaternion.Euler(0, 0, 180f);
-		transform.rotation = rotation;
+		transform.rotation = Quaternion.Euler(0, 0, 180f);
 	}
 
 	public virtual void Start()

@@ -92,10 +92,8 @@ public class gamemanger : MonoBehaviour {
 			spawnPosition.y = spawnY;
 			spawnPosition.z = spawnZ;
 			transform.position = spawnPosition;
-			float whatz = 180;
 			// The spawned boat uses Quaternion.identity regardless.
-			Quaternion spawnRotation = Quaternion.Euler(0, 0, whatz);
-			transform.rotation = spawnRotation;
+			transform.rotation = Quaternion.Euler(0, 0, 180);
 			
 			// Levels 1-3 spawn only boat1, 4-6 boat1 or boat2, 7-10 any of the three; the int
 			// Random.Range excludes its upper bound, so Range(1,3) yields 1 or 2.
