@@ -12,20 +12,18 @@ public class Endgamescore : MonoBehaviour {
 	}
 	
 	void Start () {
-		int y = 7;
-		Vector3 x = transform.position;
-		x.y = y;
-		transform.position = x;
+		Vector3 position = transform.position;
+		position.y = 7;
+		transform.position = position;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Snaps back to height 7 whenever no level is active.
 		if(gamemanger.inLevel == 0){
-			int y = 7;
-			Vector3 x = transform.position;
-			x.y = y;
-			transform.position = x;
+			Vector3 position = transform.position;
+			position.y = 7;
+			transform.position = position;
 		}
 	}
 }
